@@ -230,15 +230,24 @@ namespace UsbPCDisplay
 				ofd.Filter = "jpg,bmp,png,jpeg(*.jpg *.bmp *.png *.jpeg)|*.jpg;*.bmp;*.png;*.jpeg";
 				if (ofd.ShowDialog() == DialogResult.OK)
 				{
-					isEnabled = true;
 					imagePath = ofd.FileName;
 					ofd.Dispose();
 
+					Bitmap bmp;
+					try
+					{
+						//获取位图
+						bmp = GetScreen();
+					}
+					catch (ArgumentException ex)
+					{
+						MessageBox.Show(ex.Message, "提示");
+						return;
+					}
 					if (m_bmp != null)
 						m_bmp.Dispose();
-
-					//获取位图
-					m_bmp = GetScreen();
+					m_bmp = bmp;
+					isEnabled = true;
 
 					//计算图片中心
 					ptCentre = new Point(pictureBox.Width / 2, pictureBox.Height / 2);
@@ -280,10 +289,10 @@ namespace UsbPCDisplay
 		{
 			if (e.Button == MouseButtons.Left && pictureBox.Focused == true && isEnabled)
 			{
-				// The origin moves opposite to the mouse. Dragging 30 px right lowers origin_x by
-				// 30, so the image follows the cursor.
-				origin_x = tmp_origin_x - e.Location.X + ptMouseDown.X;
-				origin_y = tmp_origin_y - e.Location.Y + ptMouseDown.Y;
+				// The origin moves opposite to the mouse, in image pixels. Dragging 30 px right at
+				// sfScale 2 lowers origin_x by 15, so the image follows the cursor.
+				origin_x = tmp_origin_x - (e.Location.X - ptMouseDown.X) / sfScale;
+				origin_y = tmp_origin_y - (e.Location.Y - ptMouseDown.Y) / sfScale;
 				pictureBox.Invalidate();
 			}
 		}

@@ -28,6 +28,25 @@ namespace UsbPCMonitor.Tests
 
 		private static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Members).Invoke(o, args);
 
+		// Answers each modal form that opens: the file dialog with the path, a message with OK.
+		private static Timer Answer(string path, System.Collections.Generic.List<string> answered)
+		{
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				Form top = Application.OpenForms.Cast<Form>().Last();
+				if (top is FormUI || top is FormChaneBG)
+					return;
+				ComboBox fileName = top.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+				if (fileName != null)
+					fileName.Text = path;
+				answered.Add(top.Text);
+				((Button)top.AcceptButton).PerformClick();
+			};
+			timer.Start();
+			return timer;
+		}
+
 		private static FormChaneBG OpenDialog(FormUI form)
 		{
 			Get<Button>(form, "buttonChangeBG").PerformClick();
@@ -53,6 +72,17 @@ namespace UsbPCMonitor.Tests
 				Set(dialog, "isEnabled", true);
 				Set(dialog, "drawWidth", 480f);
 				Set(dialog, "drawHeight", 320f);
+
+				// An unreadable second import is reported and keeps the picture that is shown.
+				string unreadable = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "unreadable.png");
+				File.WriteAllText(unreadable, "not an image");
+				System.Collections.Generic.List<string> answered = new System.Collections.Generic.List<string>();
+				using (Answer(unreadable, answered))
+				{
+					Get<Button>(dialog, "buttonINPUT").PerformClick();
+				}
+				Assert.Equal("提示", answered.Last());
+				Assert.Same(picked, Get<Bitmap>(dialog, "m_bmp"));
 
 				Get<Button>(dialog, "buttonOK").PerformClick();
 
@@ -89,11 +119,11 @@ namespace UsbPCMonitor.Tests
 					Call(dialog, "buttonSmall_Click", null, EventArgs.Empty);
 				Assert.InRange(Get<float>(dialog, "sfScale"), 0.25f, 0.3f);
 
-				// A drag moves the origin opposite to the mouse.
+				// A drag moves the origin opposite to the mouse, by the screen distance in image pixels.
 				Set(dialog, "origin_x", 50f);
 				Call(dialog, "pictureBox_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
 				Call(dialog, "pictureBox_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, 70, 100, 0));
-				Assert.Equal(80f, Get<float>(dialog, "origin_x"));
+				Assert.Equal(50f + 30 / Get<float>(dialog, "sfScale"), Get<float>(dialog, "origin_x"), 3);
 
 				// Clamped to the near and far edges, and centred where the view is wider.
 				Set(dialog, "drawWidth", 200f);
