@@ -43,11 +43,11 @@ namespace UsbPCDisplay
 
 		Boolean isEnabled = false;
 
-		public FormChaneBG(byte ThemeIDD, byte Horrizationn, Bitmap ThemeBitmapp, FormUI form1)
+		public FormChaneBG(byte themeID, byte horrization, Bitmap themeBitmap, FormUI form)
 		{
-			this.ThemeID = ThemeIDD;
-			this.Horrization = Horrizationn;
-			this.form = form1;
+			this.ThemeID = themeID;
+			this.Horrization = horrization;
+			this.form = form;
 			InitializeComponent();
 		}
 
