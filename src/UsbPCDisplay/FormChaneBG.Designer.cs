@@ -81,7 +81,7 @@ namespace UsbPCDisplay
 			this.pictureBox.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox_Paint);
 			this.pictureBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox_MouseDown);
 			this.pictureBox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox_MouseMove);
-			this.pictureBox.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.picBox_MouseWheel);
+			this.pictureBox.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.pictureBox_MouseWheel);
 			// 
 			// FormChaneBG
 			// 

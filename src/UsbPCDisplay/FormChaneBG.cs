@@ -300,7 +300,7 @@ namespace UsbPCDisplay
 		/// <summary>
 		/// 鼠标滚动
 		/// </summary>
-		private void picBox_MouseWheel(object sender, MouseEventArgs e)
+		private void pictureBox_MouseWheel(object sender, MouseEventArgs e)
 		{
 			if (pictureBox.Focused == true && isEnabled)
 			{
