@@ -35,14 +35,14 @@ namespace UsbPCDisplay
 		
 		public dateType()
 		{
-			int tikenum = 0;
-			for (tikenum = 0; tikenum < 510; tikenum++)
+			int slot = 0;
+			for (slot = 0; slot < 510; slot++)
 			{
 				stringList.Add("空");
 			}
-			for (tikenum = 0; tikenum < textStringDate.Length; tikenum++)
+			for (slot = 0; slot < textStringDate.Length; slot++)
 			{
-				textStringDate[tikenum]="69";
+				textStringDate[slot]="69";
 			}
 			stringList[0 * 2] = "天气";
 			stringList[1 + 0 * 2] = "多云 东南风1-2 20/45°";
@@ -90,123 +90,123 @@ namespace UsbPCDisplay
 			}
 
 			//字符型
-			int tikei = 0;
+			int index = 0;
 			widget_date[0] = new byte[127, 27];
-			for (tikei = 0; tikei < 127; tikei++)
+			for (index = 0; index < 127; index++)
 			{
-				widget_date[0][tikei, 0] = 0;
-				widget_date[0][tikei, 1] = (byte)tikei;
+				widget_date[0][index, 0] = 0;
+				widget_date[0][index, 1] = (byte)index;
 				// The fixed columns below are written after this zero fill, so they must stay
 				// after the loop.
 				for (int i = 2; i < 27; i++)
 				{
-					widget_date[0][tikei, i] = 0;
+					widget_date[0][index, i] = 0;
 				}
-				widget_date[0][tikei, 13] = 10;
-				widget_date[0][tikei, 7] = 255;
-				widget_date[0][tikei, 8] = 255;
-				widget_date[0][tikei, 11] = 100;
+				widget_date[0][index, 13] = 10;
+				widget_date[0][index, 7] = 255;
+				widget_date[0][index, 8] = 255;
+				widget_date[0][index, 11] = 100;
 				// The font index is stored big-endian in columns 15 (high) and 16 (low). For
 				// example, index 300 gives 1 and 44. Values above 65535 lose their upper bits.
-				widget_date[0][tikei, 15] = (byte)((Arial_Index >> 8) & 0XFF);
-				widget_date[0][tikei, 16] = (byte)(Arial_Index & 0XFF);
+				widget_date[0][index, 15] = (byte)((Arial_Index >> 8) & 0XFF);
+				widget_date[0][index, 16] = (byte)(Arial_Index & 0XFF);
 			}
 
 			//字符型跑马灯
 			widget_date[1] = new byte[101, 35];
-			for (tikei = 0; tikei < 101; tikei++)
+			for (index = 0; index < 101; index++)
 			{
-				widget_date[1][tikei, 0] = 1;
-				widget_date[1][tikei, 1] = (byte)tikei;
+				widget_date[1][index, 0] = 1;
+				widget_date[1][index, 1] = (byte)index;
 				for (int i = 2; i < 35; i++)
 				{
-					widget_date[1][tikei, i] = 0;
+					widget_date[1][index, i] = 0;
 				}
-				widget_date[1][tikei, 11] = 255;
-				widget_date[1][tikei, 15] = 255;
-				widget_date[1][tikei, 13] = 255;
-				widget_date[1][tikei, 18] = 255;
-				widget_date[1][tikei, 21] = 255;
+				widget_date[1][index, 11] = 255;
+				widget_date[1][index, 15] = 255;
+				widget_date[1][index, 13] = 255;
+				widget_date[1][index, 18] = 255;
+				widget_date[1][index, 21] = 255;
 			}
 
 			//字符型跑马灯2
 			widget_date[2] = new byte[101, 31];
-			for (tikei = 0; tikei < 101; tikei++)
+			for (index = 0; index < 101; index++)
 			{
-				widget_date[2][tikei, 0] = 2;
-				widget_date[2][tikei, 1] = (byte)tikei;
+				widget_date[2][index, 0] = 2;
+				widget_date[2][index, 1] = (byte)index;
 				for (int i = 2; i < 31; i++)
 				{
-					widget_date[2][tikei, i] = 0;
+					widget_date[2][index, i] = 0;
 				}
-				widget_date[2][tikei, 11] = 255;
-				widget_date[2][tikei, 15] = 255;
-				widget_date[2][tikei, 13] = 255;
-				widget_date[2][tikei, 18] = 255;
+				widget_date[2][index, 11] = 255;
+				widget_date[2][index, 15] = 255;
+				widget_date[2][index, 13] = 255;
+				widget_date[2][index, 18] = 255;
 			}
 
 			//字符型跑马灯3
 			widget_date[3] = new byte[101, 29];
-			for (tikei = 0; tikei < 101; tikei++)
+			for (index = 0; index < 101; index++)
 			{
-				widget_date[3][tikei, 0] = 3;
-				widget_date[3][tikei, 1] = (byte)tikei;
+				widget_date[3][index, 0] = 3;
+				widget_date[3][index, 1] = (byte)index;
 				for (int i = 2; i < 29; i++)
 				{
-					widget_date[3][tikei, i] = 0;
+					widget_date[3][index, i] = 0;
 				}
-				widget_date[3][tikei, 11] = 255;
-				widget_date[3][tikei, 15] = 255;
-				widget_date[3][tikei, 13] = 255;
-				widget_date[3][tikei, 18] = 255;
+				widget_date[3][index, 11] = 255;
+				widget_date[3][index, 15] = 255;
+				widget_date[3][index, 13] = 255;
+				widget_date[3][index, 18] = 255;
 			}
 
 
 			//字符型跑马灯4
 			widget_date[4] = new byte[101, 29];
-			for (tikei = 0; tikei < 101; tikei++)
+			for (index = 0; index < 101; index++)
 			{
-				widget_date[4][tikei, 0] = 4;
-				widget_date[4][tikei, 1] = (byte)tikei;
+				widget_date[4][index, 0] = 4;
+				widget_date[4][index, 1] = (byte)index;
 				for (int i = 2; i < 29; i++)
 				{
-					widget_date[4][tikei, i] = 0;
+					widget_date[4][index, i] = 0;
 				}
-				widget_date[4][tikei, 11] = 255;
-				widget_date[4][tikei, 15] = 255;
-				widget_date[4][tikei, 13] = 255;
-				widget_date[4][tikei, 18] = 255;
+				widget_date[4][index, 11] = 255;
+				widget_date[4][index, 15] = 255;
+				widget_date[4][index, 13] = 255;
+				widget_date[4][index, 18] = 255;
 			}
 
 			//波形图型
 			widget_date[5] = new byte[255, 31];
-			for (tikei = 0; tikei < 255; tikei++)
+			for (index = 0; index < 255; index++)
 			{
-				widget_date[5][tikei, 0] = 5;
-				widget_date[5][tikei, 1] = (byte)tikei;
+				widget_date[5][index, 0] = 5;
+				widget_date[5][index, 1] = (byte)index;
 				for (int i = 2; i < 31; i++)
 				{
-					widget_date[5][tikei, i] = 0;
+					widget_date[5][index, i] = 0;
 				}
-				widget_date[5][tikei, 13] = 10;
-				widget_date[5][tikei, 11] = 100;
-				widget_date[5][tikei, 7] = 255;
-				widget_date[5][tikei, 8] = 255;
-				widget_date[5][tikei, 15] = (byte)((Arial_Index >> 8) & 0XFF);
-				widget_date[5][tikei, 16] = (byte)(Arial_Index & 0XFF);
-				// Columns 17-18 and 19-20 hold 2*tikei and 2*tikei+1 as big-endian 16-bit values.
+				widget_date[5][index, 13] = 10;
+				widget_date[5][index, 11] = 100;
+				widget_date[5][index, 7] = 255;
+				widget_date[5][index, 8] = 255;
+				widget_date[5][index, 15] = (byte)((Arial_Index >> 8) & 0XFF);
+				widget_date[5][index, 16] = (byte)(Arial_Index & 0XFF);
+				// Columns 17-18 and 19-20 hold 2*index and 2*index+1 as big-endian 16-bit values.
 				// Row 254 gives 508 (1, 252) and 509 (1, 253).
-				widget_date[5][tikei, 17] = (byte)((2 * tikei) >> 8);
-				widget_date[5][tikei, 18] = (byte)(2 * tikei);
-				widget_date[5][tikei, 19] = (byte)((2 * tikei + 1) >> 8);
-				widget_date[5][tikei, 20] = (byte)(2 * tikei + 1);
+				widget_date[5][index, 17] = (byte)((2 * index) >> 8);
+				widget_date[5][index, 18] = (byte)(2 * index);
+				widget_date[5][index, 19] = (byte)((2 * index + 1) >> 8);
+				widget_date[5][index, 20] = (byte)(2 * index + 1);
 			}
 			//时间型
 			widget_date[6] = new byte[1, 60];
 			// Starts at column 1 because column 0 gets the kind 6 just below.
-			for (tikei = 1; tikei < 60; tikei++)
+			for (index = 1; index < 60; index++)
 			{
-				widget_date[6][0, tikei] = 0;
+				widget_date[6][0, index] = 0;
 			}
 			widget_date[6][0, 0] = 6;
 			widget_date[6][0, 3] = 100;
