@@ -29,9 +29,11 @@ namespace UsbPCMonitor.Tests
 		private static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Members).Invoke(o, args);
 
 		// Answers each modal form that opens: the file dialog with the path, a message with OK.
+		// Mono's file dialog deadlocks if it closes while it still makes its thumbnails, so each
+		// answer waits a second.
 		private static Timer Answer(string path, System.Collections.Generic.List<string> answered)
 		{
-			Timer timer = new Timer { Interval = 100 };
+			Timer timer = new Timer { Interval = 1000 };
 			timer.Tick += (s, e) =>
 			{
 				Form top = Application.OpenForms.Cast<Form>().Last();
