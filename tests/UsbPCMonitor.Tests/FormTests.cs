@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -31,7 +32,7 @@ namespace UsbPCMonitor.Tests
 		// Answers each modal form that opens: the file dialog with the path, a message with OK.
 		// Mono's file dialog deadlocks if it closes while it still makes its thumbnails, so each
 		// answer waits a second.
-		private static Timer Answer(string path, System.Collections.Generic.List<string> answered)
+		private static Timer Answer(string path, List<string> answered)
 		{
 			Timer timer = new Timer { Interval = 1000 };
 			timer.Tick += (s, e) =>
@@ -78,7 +79,7 @@ namespace UsbPCMonitor.Tests
 				// An unreadable second import is reported and keeps the picture that is shown.
 				string unreadable = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "unreadable.png");
 				File.WriteAllText(unreadable, "not an image");
-				System.Collections.Generic.List<string> answered = new System.Collections.Generic.List<string>();
+				List<string> answered = new List<string>();
 				using (Answer(unreadable, answered))
 				{
 					Get<Button>(dialog, "buttonINPUT").PerformClick();
